@@ -190,10 +190,8 @@ namespace AlneDex.CategorizationSystem.MetaModel
     public class CategorizationSystemConfig : CategorizationSystemConfigGenerated {
         public static CategorizationSystemConfig Deserialize(System.IO.Stream file)
         {
-            CategorizationSystemConfig deserialized = null;
             XmlSerializer serializer = new XmlSerializer(typeof(CategorizationSystemConfig));
-            deserialized = (CategorizationSystemConfig)serializer.Deserialize(file);
-            return deserialized;
+            return (CategorizationSystemConfig)serializer.Deserialize(file);
         }
 
         public CategorizationItem GetItemByIdentifier(string identifier)
