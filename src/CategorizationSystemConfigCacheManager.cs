@@ -41,7 +41,7 @@ namespace AlneDex.CategorizationSystem.MetaModel
         {
             RequestMessageInfo config = new RequestMessageInfo()
             {
-                ApplicationName = Fenlalio.CommonLibrary.Common.ApplicationNamesEnum.WebDom,
+                ApplicationName = ApplicationNamesEnum.WebDom,
                 CompanyCode = CommonSettings.SystemCompanyCode,
                 UserCode = CommonSettings.SystemUserCode,
             };
@@ -52,7 +52,7 @@ namespace AlneDex.CategorizationSystem.MetaModel
             CategorizationSystemByUniqueNameResponseMessage response = null;
             // The service client is disposed as soon as the response arrives; only the response is
             // used afterwards.
-            using (Services.Community.Contracts.Categories.CategoriesServiceClient uniqueNameServiceClient = new Services.Community.Contracts.Categories.CategoriesServiceClient())
+            using (CategoriesServiceClient uniqueNameServiceClient = new CategoriesServiceClient())
             {
                 response = uniqueNameServiceClient.CategorizationSystemByUniqueName(request);
             }
