@@ -39,14 +39,14 @@ namespace AlneDex.CategorizationSystem.MetaModel
         /// <param name="key">uniqueName of the CategorizationSystem</param>
         protected override CategorizationSystemConfig AddInternal(string key)
         {
-            RequestMessageInfo config = new RequestMessageInfo()
+            RequestMessageInfo requestInfo = new RequestMessageInfo()
             {
                 ApplicationName = ApplicationNamesEnum.WebDom,
                 CompanyCode = CommonSettings.SystemCompanyCode,
                 UserCode = CommonSettings.SystemUserCode,
             };
 
-            CategorizationSystemByUniqueNameRequestMessage request = new CategorizationSystemByUniqueNameRequestMessage(config);
+            CategorizationSystemByUniqueNameRequestMessage request = new CategorizationSystemByUniqueNameRequestMessage(requestInfo);
             request.UniqueName = key;
 
             CategorizationSystemByUniqueNameResponseMessage response = null;
@@ -61,11 +61,10 @@ namespace AlneDex.CategorizationSystem.MetaModel
             // rather than returning null.
             CategorizationSystemByUniqueNameQueryResultSetDataContract result = response.QueryResult;
 
-            byte[] data = null;
             var client = new ClientArchive();
             // A null result means the archive holds no data for this id; the exception stops a
             // null stream reaching the deserializer.
-            data = client.RetrievePublicFileData(result.FileId);
+            byte[] data = client.RetrievePublicFileData(result.FileId);
             if (data == null)
             {
                 throw new Exception("Could not find file with fileid " + result.FileId);
